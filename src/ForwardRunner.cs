@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class ForwardRunner : MonoBehaviour
 {
+    Rigidbody rb;
+
     // Start is called before the first frame update
     void Start()
     {

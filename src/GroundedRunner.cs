@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class GroundedRunner : MonoBehaviour
 {
+    Rigidbody rb;
+
     // Start is called before the first frame update
     void Start()
     {

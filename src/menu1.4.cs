@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class menu1 : MonoBehaviour {
+public partial class menu1 : MonoBehaviour {
 
 	/// <summary>
 	/// Unity calls this only if the object has a Collider, under the mouse.

@@ -16,6 +16,10 @@ public class menu2 : MonoBehaviour {
     }
 
     //Switch
+    /// <summary>
+    /// Left and Right are mirror images: each hides its own arrow and swaps which play button is
+    /// visible.
+    /// </summary>
     public void Left()
     {
         left.SetActive(false);

@@ -51,6 +51,9 @@ public class platformer1 : MonoBehaviour {   // class declaration for the player
 		
 	}
 
+	/// <summary>
+	/// Movement is held state set by button down/up pairs; holding both cancels out.
+	/// </summary>
 	void FixedUpdate(){                       // update loop of the script
 		if (left == true){                    // if condition true
 			// Movement bypasses the Rigidbody by translating the transform; with both buttons held
