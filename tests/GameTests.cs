@@ -37,6 +37,14 @@ public class GameTests
         Assert.Equal(y, velocity.y, 3);
     }
 
+    // Up does nothing in the air, jumps once the body hits the Block ground, and not after it leaves.
+    static void JumpsOnlyWhileOnGround(string name)
+    {
+        foreach (string line in new[] { "Up", "hit ground", "Up", "leave ground", "Up" })
+            Engine.Type(line);
+        Moving(name, 0, 9);
+    }
+
     [Theory]
     [InlineData("menu1", "Click")]
     [InlineData("menu2", "Click", "Play")]
@@ -96,14 +104,7 @@ public class GameTests
         Engine.Type("step 5");
         At("player", 0.5f, 1);
 
-        Engine.Type("Up");
-        Moving("player", 0, 0);
-        Engine.Type("hit ground");
-        Engine.Type("Up");
-        Moving("player", 0, 9);
-        Engine.Type("leave ground");
-        Engine.Type("Up");
-        Moving("player", 0, 9);
+        JumpsOnlyWhileOnGround("player");
 
         Engine.Type("hit Spike");
         At("player", 0, 1.5f);
@@ -147,14 +148,7 @@ public class GameTests
         Play("Click", "Play", "Right", "Play2", "RightOn", "step 10", "RightOff", "LeftOn", "step 5", "LeftOff", "step 2");
         At("cube", 0.5f, 1);
 
-        Engine.Type("Up");
-        Moving("cube", 0, 0);
-        Engine.Type("hit ground");
-        Engine.Type("Up");
-        Moving("cube", 0, 9);
-        Engine.Type("leave ground");
-        Engine.Type("Up");
-        Moving("cube", 0, 9);
+        JumpsOnlyWhileOnGround("cube");
     }
 
     [Fact]
