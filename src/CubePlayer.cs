@@ -91,11 +91,13 @@ public class CubePlayer : MonoBehaviour
     }
 
     /// <summary>
-    /// Any contact ending clears ground, even with a non-Block object while still standing on a
-    /// block.
+    /// Only a Block contact ending clears ground, so leaving another object keeps it.
     /// </summary>
     void OnCollisionExit(Collision other)
     {
-        ground = false;
+        if (other.gameObject.tag == "Block")
+        {
+            ground = false;
+        }
     }
 }

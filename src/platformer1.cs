@@ -75,11 +75,12 @@ public class platformer1 : MonoBehaviour {   // class declaration for the player
 						}
 	}
 	/// <summary>
-	/// Any collision ending clears ground, even with a non-Block object, so leaving a wall while
-	/// standing on a Block disables jumping until the next Block contact.
+	/// Only leaving a Block clears ground, so leaving a wall while standing on a Block keeps jumping.
 	/// </summary>
 	void OnCollisionExit(Collision other){    // allows character to be at the original condition
-		ground = false;
+		if (other.gameObject.tag == "Block") {
+			ground = false;
+		}
 	}
 
 

@@ -37,10 +37,11 @@ public class GameTests
         Assert.Equal(y, velocity.y, 3);
     }
 
-    // Up does nothing in the air, jumps once the body hits the Block ground, and not after it leaves.
+    // Up does nothing in the air, jumps once the body hits the Block ground, still after it leaves
+    // the Spike, and not after it leaves the ground.
     static void JumpsOnlyWhileOnGround(string name)
     {
-        foreach (string line in new[] { "Up", "hit ground", "Up", "leave ground", "Up" })
+        foreach (string line in new[] { "Up", "hit ground", "leave Spike", "Up", "leave ground", "Up" })
             Engine.Type(line);
         Moving(name, 0, 9);
     }
