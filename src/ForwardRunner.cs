@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ForwardRunner : MonoBehaviour
+public class ForwardRunner : MonoBehaviour
 {
     Rigidbody rb;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class GroundedRunner : MonoBehaviour
+public class GroundedRunner : MonoBehaviour
 {
     Rigidbody rb;
 
