@@ -53,10 +53,10 @@ public class counter : MonoBehaviour
 
                 // The UFO is placed at a fixed point before the camera is reparented, so the
                 // camera lands on its new position.
-                tufo.transform.position = new Vector2(22, 2);
+                tufo.position = new Vector2(22, 2);
                 // Passing false keeps the camera's local offset, not its world position, so it
                 // snaps relative to the new parent.
-                mcamera.transform.SetParent(tufo, false);
+                mcamera.SetParent(tufo, false);
                 cube.SetActive(false);
                 ufoObject.SetActive(true);
                 bcube.SetActive(false);
@@ -65,8 +65,8 @@ public class counter : MonoBehaviour
 
             case "pCUBE":
                 if (cube.activeInHierarchy == true) return;
-                tcube.transform.position = new Vector2(32, 28);
-                mcamera.transform.SetParent(tcube, false);
+                tcube.position = new Vector2(32, 28);
+                mcamera.SetParent(tcube, false);
                 
                 cube.SetActive(true);
                 ufoObject.SetActive(false);
@@ -109,8 +109,8 @@ public class counter : MonoBehaviour
         // checkpoint the point is the origin.
         if (other.gameObject.tag == "Spike")
         {
-            tcube.position = new Vector2(SPAWNPOINT.x, SPAWNPOINT.y);
-            tufo.position = new Vector2(SPAWNPOINT.x, SPAWNPOINT.y);
+            tcube.position = SPAWNPOINT;
+            tufo.position = SPAWNPOINT;
 
         }
     }
