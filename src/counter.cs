@@ -7,9 +7,9 @@ using UnityEngine;
 public class counter : MonoBehaviour
 {
     #region variables
-    bool bMn1;
-    bool bMn2;
-    bool bMn3;
+    bool moneyOneCollected;
+    bool moneyTwoCollected;
+    bool moneyThreeCollected;
 
     //Cube and UFO
     public GameObject cube;
@@ -76,15 +76,15 @@ public class counter : MonoBehaviour
             // Repeated stays only set the flag again.
             case "Money1":
                 Destroy(moneyOne);
-                bMn1 = true;
+                moneyOneCollected = true;
                 break;
             case "Money2":
                 Destroy(moneyTwo);
-                bMn2 = true;
+                moneyTwoCollected = true;
                 break;
             case "Money3":
                 Destroy(moneyThree);
-                bMn3 = true;
+                moneyThreeCollected = true;
                 break;
             // Checkpoints overwrite each other; the last one touched wins, even if it lies earlier
             // in the level.
